@@ -1,0 +1,14 @@
+namespace Spine {
+/// <summary>
+/// Creates attachments for a skin; a bounding box takes no path, since it has no image.
+/// </summary>
+public interface AttachmentLoader {
+	RegionAttachment NewRegionAttachment (Skin skin, string name, string path);
+
+	MeshAttachment NewMeshAttachment (Skin skin, string name, string path);
+
+	SkinnedMeshAttachment NewSkinnedMeshAttachment (Skin skin, string name, string path);
+
+	BoundingBoxAttachment NewBoundingBoxAttachment (Skin skin, string name);
+}
+}
