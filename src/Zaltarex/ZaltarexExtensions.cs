@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Text;
 using Zaltarex.Collections;
 using UnityEngine;
+using Facebook.MiniJSON;
 
 namespace Zaltarex
 {
@@ -94,6 +95,25 @@ namespace Zaltarex
             if (s.Length <= length)
                 return s;
             return s.Substring(0, Mathf.Min(s.Length, length));
+        }
+
+        /// <summary>
+        /// The JSON object in s; null when s holds no JSON object.
+        /// </summary>
+        public static Dictionary<string, object> DictionaryFromJson(this string s)
+        {
+            return Json.Deserialize(s) as Dictionary<string, object>;
+        }
+
+        /// <summary>
+        /// The value under key as a string; defaultValue when the key is absent.
+        /// </summary>
+        public static string GetString(this Dictionary<string, object> dictionary, string key, string defaultValue)
+        {
+            object value;
+            if (!dictionary.TryGetValue(key, out value))
+                return defaultValue;
+            return value == null ? null : value.ToString();
         }
 
         private static bool IsResponseCodeOK(string status)

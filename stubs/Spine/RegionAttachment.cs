@@ -1,0 +1,7 @@
+// Stand-in for the Spine runtime's RegionAttachment: an empty class, as no member of it is used.
+namespace Spine
+{
+	public class RegionAttachment
+	{
+	}
+}
