@@ -43,10 +43,5 @@ namespace UnityEngine
 		{
 			return x.GetHashCode() ^ y.GetHashCode();
 		}
-
-		public override string ToString()
-		{
-			return "(" + x + ", " + y + ")";
-		}
 	}
 }
