@@ -26,7 +26,6 @@ namespace Example
 			foreach (GameObject blob in blobsStack.blobs)
 				blob.SetActive(false);
 			Boosters boosters = new Boosters();
-			boosters._brokenImages = new Sprite[0];
 			boosters.boosters = Enum.GetValues<Boosters.ID>().Select(NewBooster).ToArray();
 			CoinsSettings coinsSettings = new CoinsSettings();
 			coinsSettings._settings = Enum.GetValues<GameState.GameMode>().Select(NewGameModeSettings).ToArray();
@@ -113,7 +112,7 @@ namespace Example
 		/// <summary>
 		/// Taps at points given as fractions of the screen's width and height.
 		/// </summary>
-		private static void Tap(Cheats cheats, params Vector2[] points)
+		public static void Tap(Cheats cheats, params Vector2[] points)
 		{
 			foreach (Vector2 point in points)
 				cheats.OnPointerClick(new PointerEventData { position = new Vector2(point.x * Screen.width, point.y * Screen.height) });
@@ -122,7 +121,7 @@ namespace Example
 		/// <summary>
 		/// Steps a coroutine to its end, as Unity's runner does.
 		/// </summary>
-		private static void RunCoroutine(IEnumerator coroutine)
+		public static void RunCoroutine(IEnumerator coroutine)
 		{
 			while (coroutine.MoveNext())
 			{

@@ -1,8 +1,8 @@
 using System;
 using System.IO;
+using Example;
 using Product;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using Xunit;
 using Zaltarex;
 
@@ -35,8 +35,7 @@ namespace Game.Tests
 			Console.SetOut(log);
 			try
 			{
-				foreach (Vector2 point in points)
-					cheats.OnPointerClick(new PointerEventData { position = new Vector2(point.x * Screen.width, point.y * Screen.height) });
+				Program.Tap(cheats, points);
 			}
 			finally
 			{
