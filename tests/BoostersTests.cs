@@ -110,6 +110,19 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void GiftSkippedForAConflictIsKeptForLater()
+		{
+			Boosters.boostersConfig[Boosters.ID.Gift].conflicts = new[] { Boosters.Type.Weapon };
+			for (int i = 0; i < 200; i++)
+			{
+				GameState.instance.GiftDate = default(System.DateTime);
+				Boosters.SelectOfferedBoosters();
+
+				Assert.Equal(Boosters.offeredBoosters.Any(b => b.id == Boosters.ID.Gift), GameState.instance.GiftDate == GameState.LocalToday);
+			}
+		}
+
+		[Fact]
 		public void UnwrappedGiftTakesSlotZeroWithABoosterThatClashesWithNone()
 		{
 			int tries = 0;

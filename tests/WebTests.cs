@@ -96,6 +96,7 @@ namespace Game.Tests
 		[Theory]
 		[InlineData("{\"Status\": \"OK\"}", true)]
 		[InlineData("{\"status\": null, \"message\": \"ok\"}", true)]
+		[InlineData("{\"message\": \"ok\"}", true)]
 		[InlineData("{\"status\": \"error\"}", false)]
 		[InlineData("[\"ok\"]", false)]
 		[InlineData("", false)]
@@ -116,6 +117,7 @@ namespace Game.Tests
 
 			WWWUtils.LoadImageEnumerator(url, got.Add).MoveNext();
 			Assert.Equal(2, got.Count);
+			Assert.Same(got[0], got[1]);
 			Assert.Equal(1, requests);
 		}
 

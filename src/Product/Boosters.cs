@@ -221,17 +221,17 @@ namespace Product
 			{
 				Product.Boosters.Booster booster = instance.boosters[i];
 
-				// Requirements run before conflict checks, so the gift's date is recorded even if
-				// that booster is then skipped for a conflict.
-				if ((booster.requirement != null) && !booster.requirement())
-					continue;
-
 				// At most one booster per Type, and none whose Type another chosen booster lists
 				// as a conflict.
 				if (conflicts.Contains(booster.type))
 					continue;
 
 				if (conflicts.Intersect(booster.conflicts).Any())
+					continue;
+
+				// Requirements run after conflict checks, so the gift's date is recorded only when
+				// the gift is offered.
+				if ((booster.requirement != null) && !booster.requirement())
 					continue;
 
 				// Keeps the gift in slot 0 wherever it is drawn, which UnwrapGiftBooter relies on.

@@ -72,7 +72,7 @@ namespace Zaltarex
                 Dictionary<string, object> content = lowerCase.DictionaryFromJson();
                 if (content == null) return false;
 
-                string errCode = content.GetString("status", String.Empty);
+                string errCode = content.GetString("status", null);
                 if (errCode == null) errCode = content.GetString("message", String.Empty);
 
                 return errCode == "ok";

@@ -14,7 +14,6 @@ namespace UnityEngine
 		private static readonly HttpClient client = new HttpClient();
 
 		private readonly byte[] bytes = new byte[0];
-		private Texture _texture;
 
 		/// <summary>
 		/// Null on success, else what failed or the status.
@@ -61,9 +60,12 @@ namespace UnityEngine
 			get { return Encoding.UTF8.GetString(bytes); }
 		}
 
+		/// <summary>
+		/// A new Texture on each read, as Unity makes one each time.
+		/// </summary>
 		public Texture texture
 		{
-			get { return _texture ?? (_texture = new Texture()); }
+			get { return new Texture(); }
 		}
 	}
 }

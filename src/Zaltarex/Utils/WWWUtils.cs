@@ -39,8 +39,9 @@ namespace Zaltarex.Utils
 
             if (string.IsNullOrEmpty(www.error) && www.IsOk())
             {
-                if (callback != null) callback(www.texture);
-                textureCache[url] = www.texture;
+                Texture texture = www.texture;
+                if (callback != null) callback(texture);
+                textureCache[url] = texture;
             }
         }
 
