@@ -118,7 +118,7 @@ namespace Zaltarex
 
         private static bool IsResponseCodeOK(string status)
         {
-            int needed = -1;
+            int code = -1;
 
             if (string.IsNullOrEmpty(status))
                 return false;
@@ -127,23 +127,23 @@ namespace Zaltarex
             // Fast path for the common plain 200 code.
             if (status.Contains(" 200 ")) return true;
 
-            int index = 0, endIndex = 0;;
+            int index = 0, endIndex = 0;
             // Each " 2" is tried as the start of a space-terminated 2xx code. For example,
             // "http/1.1 204 no content" parses "204" and succeeds. A code with no following space
             // returns false.
             while ((index = status.IndexOf(" 2", index)) != -1)
             {
-                needed = -1;
+                code = -1;
                 index++;
 
                 endIndex = status.IndexOf(" ", index + 1);
 
                 if (endIndex != -1)
                 {
-                    string premod = status.Substring(index, endIndex - index);
-                    Int32.TryParse(premod, out needed);
+                    string codeText = status.Substring(index, endIndex - index);
+                    Int32.TryParse(codeText, out code);
 
-                    if (needed >= 200 && needed <= 299)
+                    if (code >= 200 && code <= 299)
                         return true;
                 }
                 else
