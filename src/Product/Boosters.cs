@@ -190,7 +190,7 @@ namespace Product
 
 			// Includes the removed entry's type, so the replacement never repeats what was at
 			// index 0.
-			foreach (Product.Boosters.Booster i in offeredBoosters)
+			foreach (Booster i in offeredBoosters)
 			{
 				conflicts.Add(i.type);
 				conflicts.UnionWith(i.conflicts);
@@ -202,7 +202,7 @@ namespace Product
 			_SelectOfferedBoosters(conflicts);
 
 			// Throws if no booster passed the checks, since Count - 1 is then -1.
-			Product.Boosters.Booster newBooster = offeredBoosters[offeredBoosters.Count - 1];
+			Booster newBooster = offeredBoosters[offeredBoosters.Count - 1];
 
 			offeredBoosters.RemoveAt(offeredBoosters.Count - 1);
 
@@ -219,7 +219,7 @@ namespace Product
 
 			for (int i = 0; i < instance.boosters.Length && offeredBoosters.Count < BOOSTERS_TO_OFFER; i++)
 			{
-				Product.Boosters.Booster booster = instance.boosters[i];
+				Booster booster = instance.boosters[i];
 
 				// At most one booster per Type, and none whose Type another chosen booster lists
 				// as a conflict.

@@ -8,7 +8,7 @@ namespace Zaltarex.Utils
     public static class WWWUtils
     {
         /// <summary>
-        /// Keyed by the exact URL string. The shown code never removes entries.
+        /// Keyed by the exact URL string. Entries are never removed.
         /// </summary>
         private static readonly Dictionary<string, Texture> textureCache = new Dictionary<string, Texture>();
 
